@@ -1,0 +1,24 @@
+using Boo.Lang.Runtime;
+using RuntimeServices = Boo.Lang.Runtime.RuntimeServices;
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+using Boo.Lang;
+using Object = UnityEngine.Object;
+
+[System.Serializable]
+public class MoveTime : MonoBehaviour
+{
+	public virtual void Update()
+	{
+		transform.Translate(Vector3.left * Time.deltaTime * (float)Globals.speed * 1.6f);
+	}
+
+	public virtual void OnTriggerEnter(Collider thing)
+	{
+		if (thing.tag == "TimeOut")
+		{
+			Globals.levelpassed = 2;
+		}
+	}
+}

@@ -1,0 +1,18 @@
+using Boo.Lang.Runtime;
+using RuntimeServices = Boo.Lang.Runtime.RuntimeServices;
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+using Boo.Lang;
+using Object = UnityEngine.Object;
+
+[System.Serializable]
+public class MusicON : MonoBehaviour
+{
+	public virtual void OnMouseDown()
+	{
+		MusicGlobal.musicon = 0;
+		GameObject gameObject = (GameObject)Instantiate(Resources.Load("Sprites/Buttons/MusicOff", typeof(GameObject)));
+		Destroy(this.gameObject);
+	}
+}

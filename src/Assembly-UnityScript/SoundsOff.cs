@@ -1,0 +1,18 @@
+using Boo.Lang.Runtime;
+using RuntimeServices = Boo.Lang.Runtime.RuntimeServices;
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+using Boo.Lang;
+using Object = UnityEngine.Object;
+
+[System.Serializable]
+public class SoundsOff : MonoBehaviour
+{
+	public virtual void OnMouseDown()
+	{
+		MusicGlobal.soundfxon = 1;
+		GameObject gameObject = (GameObject)Instantiate(Resources.Load("Sprites/Buttons/SoundOn", typeof(GameObject)));
+		Destroy(this.gameObject);
+	}
+}

@@ -1,0 +1,31 @@
+using Boo.Lang.Runtime;
+using RuntimeServices = Boo.Lang.Runtime.RuntimeServices;
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+using Boo.Lang;
+using Object = UnityEngine.Object;
+
+[System.Serializable]
+public class SpawnButtons : MonoBehaviour
+{
+	public virtual void Awake()
+	{
+		if (MusicGlobal.musicon == 1)
+		{
+			GameObject gameObject = (GameObject)Instantiate(Resources.Load("Sprites/Buttons/MusicOn", typeof(GameObject)));
+		}
+		if (MusicGlobal.musicon == 0)
+		{
+			GameObject gameObject2 = (GameObject)Instantiate(Resources.Load("Sprites/Buttons/MusicOff", typeof(GameObject)));
+		}
+		if (MusicGlobal.soundfxon == 1)
+		{
+			GameObject gameObject3 = (GameObject)Instantiate(Resources.Load("Sprites/Buttons/SoundOn", typeof(GameObject)));
+		}
+		if (MusicGlobal.soundfxon == 0)
+		{
+			GameObject gameObject4 = (GameObject)Instantiate(Resources.Load("Sprites/Buttons/SoundOff", typeof(GameObject)));
+		}
+	}
+}

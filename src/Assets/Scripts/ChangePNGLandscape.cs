@@ -1,0 +1,44 @@
+using UnityEngine;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine.UI;
+
+[System.Serializable]
+public class ChangePNGLandscape : MonoBehaviour {
+	
+	private string url;
+	
+	public RawImage LandScapeButton;
+	public Texture2D Downloaded;
+    
+    public WWW link;
+	
+    public ChangePNGLandscape () {
+		url = "http://ads.example/Adverts/LandscapeAd.png";
+    }
+	
+	public virtual void Start () {
+		StartCoroutine (GetReady ());
+	}
+    
+	public virtual IEnumerator  GetReady () {
+		bool yes = true;
+		yield return new WaitForSeconds (0.3f);
+		
+		if (LoadAdverts.Landscape == yes) {
+			WWW www = new WWW (url);
+			yield return www;
+			link = www;
+			www.LoadImageIntoTexture (Downloaded);
+			LinkGlobal.GotLandScape = true;
+		}
+	}
+	
+	public virtual void Update () {
+		bool yes = true;	
+		if (LinkGlobal.GotLandScape == yes && LoadAdverts.Landscape == yes) {
+			LandScapeButton.texture = Downloaded;
+		}
+	}
+	
+}

@@ -1,0 +1,44 @@
+using UnityEngine;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine.UI;
+
+[System.Serializable]
+public class ChangePNGPortrait : MonoBehaviour {
+	
+	private string url;
+	
+	public RawImage LandScapeButton;
+	public Texture2D DownloadedP;
+    
+    public WWW link;
+	
+    public ChangePNGPortrait () {
+		url = "http://ads.example/Adverts/PortraitAd.png";
+    }
+	
+	public virtual void Start () {
+		StartCoroutine (GetReady ());
+	}
+    
+	public virtual IEnumerator  GetReady () {
+		bool yes = true;
+		yield return new WaitForSeconds (0.3f);
+		
+		if (LoadAdverts.Portrait == yes) {
+			WWW www = new WWW (url);
+			yield return www;
+			link = www;
+			www.LoadImageIntoTexture (DownloadedP);
+			LinkGlobal.GotLandScape = true;
+		}
+	}
+	
+	public virtual void Update () {
+		bool yes = true;	
+		if (LinkGlobal.GotLandScape == yes && LoadAdverts.Portrait == yes) {
+			LandScapeButton.texture = DownloadedP;
+		}
+	}
+	
+}

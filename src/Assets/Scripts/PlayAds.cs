@@ -1,0 +1,20 @@
+using UnityEngine;
+using LitJson;
+using System;
+using UnityEngine.UI;
+
+[System.Serializable]
+public class PlayAds : MonoBehaviour {
+	
+	public PlayAds () {
+    }
+
+	public virtual void Start () {
+		DontDestroyOnLoad(transform.gameObject);
+		InvokeRepeating("YourFunctionName", 24, 50);
+	}
+	
+	public virtual void  YourFunctionName () {
+		GameObject thisadinst = (GameObject)Instantiate (Resources.Load("Sprites/fullad", typeof(GameObject)));
+    }
+}

@@ -1,0 +1,19 @@
+using UnityEngine;
+using LitJson;
+using System;
+using UnityEngine.UI;
+
+[System.Serializable]
+public class adtime : MonoBehaviour {
+
+	public adtime () {
+    }
+
+	public virtual void Start () {
+		InvokeRepeating("YourFunctionName", 30, 180);
+	}
+	
+	public virtual void  YourFunctionName () {
+		GameObject thisadinst = (GameObject)Instantiate (Resources.Load("Sprites/fullad", typeof(GameObject)));
+    }
+}

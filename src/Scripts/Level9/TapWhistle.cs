@@ -1,0 +1,20 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class TapWhistle : MonoBehaviour
+{
+    public GameObject police;
+    public virtual void OnMouseDown()
+    {
+    }
+
+    public virtual void OnMouseUp()
+    {
+        (police.transform as Transform).Translate(((Vector3) Vector3.up) * Time.deltaTime * ((float) Globals.speed) / 0.12f);
+    }
+
+    public virtual void Main()
+    {
+    }
+}
