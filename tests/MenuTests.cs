@@ -117,16 +117,18 @@ public class MenuTests {
 	public void FullScreenAdsComeOnTheirTimesAndGoAfterTenSeconds() {
 		Fresh();
 		Load(0);
-		Do("wait 23.9");
+		Do("wait 10", "click LoadShop", "wait 13.9");
 		Assert.Null(Find("fullad"));
 		Do("wait 0.2");
 		Assert.NotNull(Find("fullad"));
-		Do("wait 6");
-		Assert.Equal(2, Host.log.Count(line => line == "+ fullad(Clone)"));
-		Do("wait 4");
-		Assert.Single(Host.objects, o => o.name == "fullad(Clone)");
+		Do("wait 10");
+		Assert.Null(Find("fullad"));
 		Do("wait 40");
-		Assert.Equal(3, Host.log.Count(line => line == "+ fullad(Clone)"));
+		Assert.Equal(2, Host.log.Count(line => line == "+ fullad(Clone)"));
+		Fresh();
+		Load(0);
+		Do("wait 30.1");
+		Assert.Equal(2, Host.objects.Count(o => o.name == "fullad(Clone)"));
 	}
 
 	[Fact]

@@ -233,17 +233,13 @@ namespace UnityEngine {
 		}
 
 		public Ray ScreenPointToRay(Vector3 position) {
-			return new Ray(position, new Vector3(0, 0, 1));
+			return new Ray { origin = position };
 		}
 	}
 
+	// straight into the screen from the point
 	public struct Ray {
-		public Vector3 origin, direction;
-
-		public Ray(Vector3 origin, Vector3 direction) {
-			this.origin = origin;
-			this.direction = direction;
-		}
+		public Vector3 origin;
 	}
 
 	public struct RaycastHit {
@@ -378,10 +374,6 @@ namespace UnityEngine {
 			download = client.GetByteArrayAsync(url);
 		}
 
-		public bool isDone {
-			get { return download.IsCompleted; }
-		}
-
 		public byte[] bytes {
 			get { return download.Status == TaskStatus.RanToCompletion ? download.Result : new byte[0]; }
 		}
@@ -465,10 +457,6 @@ namespace UnityEngine {
 		public static Vector3 operator *(Vector3 a, float d) { return new Vector3(a.x * d, a.y * d, a.z * d); }
 		public static Vector3 operator /(Vector3 a, float d) { return new Vector3(a.x / d, a.y / d, a.z / d); }
 		public static implicit operator Vector3(Vector2 v) { return new Vector3(v.x, v.y, 0); }
-
-		public override string ToString() {
-			return "(" + x + ", " + y + ", " + z + ")";
-		}
 	}
 
 	public struct Vector2 {
