@@ -483,14 +483,9 @@ namespace UnityEngine {
 		}
 	}
 
+	// nothing is drawn: the place asked for is not kept
 	public struct Rect {
-		public float x, y, width, height;
-
 		public Rect(float x, float y, float width, float height) {
-			this.x = x;
-			this.y = y;
-			this.width = width;
-			this.height = height;
 		}
 	}
 }
