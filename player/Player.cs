@@ -19,7 +19,7 @@ public static class Player {
 		}
 	}
 
-	// click NAME, tap NAME, drag NAME X Y, hit NAME TAG, leave NAME TAG, key KEY, tilt X, wait SECONDS, look
+	// click NAME, tap NAME, drag NAME X Y, hit NAME TAG, leave NAME TAG, key KEY, tilt X, wait SECONDS, look, look NAME
 	public static void Run(string line) {
 		string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
 		if (words.Length == 0) {
@@ -41,14 +41,18 @@ public static class Player {
 				Host.Frame();
 			} while (waited < seconds && !Host.quit);
 			return;
-		} else if (command == "look") {
+		} else if (command == "look" && name == "") {
 			Look();
-		} else if (!new[] { "click", "tap", "drag", "hit", "leave" }.Contains(command) || last.Length < tail) {
+		} else if (!new[] { "click", "tap", "drag", "hit", "leave", "look" }.Contains(command) || last.Length < tail) {
 			Console.WriteLine("unknown command: " + line);
 			return;
 		} else if (target == null) {
 			Console.WriteLine("no object " + name);
 			return;
+		} else if (command == "look") {
+			Vector3 at = target.transform.position;
+			tk2dSpriteAnimator animator = target.GetComponent<tk2dSpriteAnimator>();
+			Console.WriteLine(name + " at " + string.Join(" ", new[] { at.x, at.y, at.z }.Select(n => n.ToString(CultureInfo.InvariantCulture))) + (animator != null ? " clip " + animator.CurrentClip : ""));
 		} else if (command == "tap") {
 			Vector3 point = target.transform.position;
 			Input.touches = new[] { new Touch { phase = TouchPhase.Began, position = new Vector2(point.x, point.y) } };
