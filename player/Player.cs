@@ -29,7 +29,7 @@ public static class Player {
 		int tail = command == "drag" ? 2 : command == "hit" || command == "leave" ? 1 : 0;
 		string name = string.Join(" ", words.Skip(1).Take(words.Length - 1 - tail));
 		string[] last = words.Skip(Math.Max(1, words.Length - tail)).ToArray();
-		GameObject target = GameObject.Find(name) ?? GameObject.Find(name + "(Clone)");
+		GameObject target = Find(name);
 		if (command == "key") {
 			Input.keyDown = name;
 		} else if (command == "tilt") {
@@ -77,6 +77,11 @@ public static class Player {
 			return;
 		}
 		Host.Frame();
+	}
+
+	// a name may leave out (Clone)
+	public static GameObject Find(string name) {
+		return GameObject.Find(name) ?? GameObject.Find(name + "(Clone)");
 	}
 
 	private static float Number(string text) {

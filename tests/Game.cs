@@ -47,12 +47,8 @@ public static class Game {
 		}
 	}
 
-	public static GameObject Find(string name) {
-		return GameObject.Find(name) ?? GameObject.Find(name + "(Clone)");
-	}
-
 	public static string Text(string name) {
-		return Find(name).GetComponent<tk2dTextMesh>().text;
+		return Player.Find(name).GetComponent<tk2dTextMesh>().text;
 	}
 
 	public static void StartAdServer() {

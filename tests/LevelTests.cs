@@ -2,6 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 using static Game;
+using static Player;
 
 public class LevelTests {
 	private static void Play(int scene) {

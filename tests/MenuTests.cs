@@ -3,6 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 using static Game;
+using static Player;
 
 public class MenuTests {
 	[Fact]

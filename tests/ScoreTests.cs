@@ -2,6 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 using static Game;
+using static Player;
 
 public class ScoreTests {
 	private static void Scores(int levelpassed, int lives) {
