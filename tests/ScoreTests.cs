@@ -123,8 +123,12 @@ public class ScoreTests {
 		Globals.totalscore = 2000;
 		Load(2);
 		Do("look");
-		Assert.Equal("Just a Practice", Text("BestScore"));
+		Assert.Equal(("Just a Practice", "Just a Practice"), (Text("BestScore"), Text("BestRank")));
 		Assert.Equal(0, PlayerPrefs.GetInt("PersonalBest"));
+		PlayerPrefs.SetInt("PersonalBest", 3000);
+		Load(2);
+		Do("look");
+		Assert.Equal(("Just a Practice", "Just a Practice"), (Text("BestScore"), Text("BestRank")));
 		Do("click BacktoMenu");
 		Assert.Equal(0, Application.loadedLevel);
 		Load(2);

@@ -83,6 +83,11 @@ public class Results : MonoBehaviour
             finalrankinggui.Commit();
         }
 
+        if (Globals.practicemode == 1)
+        {
+            return;
+        }
+
         if (Globals.totalscore < Globals.bestscore)
         {
             besteverscoregui.text = Globals.bestscore.ToString();
