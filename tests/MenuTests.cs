@@ -168,15 +168,24 @@ public class MenuTests {
 	}
 
 	[Fact]
-	public void BannerLinkThatIsNotWebOrStoreOpensNothing() {
+	public void BannerShowsOnlyOnceImageAndLinkCameAndItsLinkMustBeWebOrStore() {
 		StartAdServer();
 		Fresh();
 		AdServer.folder = Directory.CreateTempSubdirectory().FullName;
-		Directory.CreateDirectory(Path.Combine(AdServer.folder, "Adverts"));
-		File.WriteAllText(Path.Combine(AdServer.folder, "Adverts/URL.txt"), "javascript:alert(1)");
-		File.WriteAllText(Path.Combine(AdServer.folder, "Adverts/LandscapeAd.png"), "png");
+		string adverts = Directory.CreateDirectory(Path.Combine(AdServer.folder, "Adverts")).FullName;
+		File.WriteAllText(Path.Combine(adverts, "URL.txt"), "javascript:alert(1)");
+		Load(0);
+		Do("wait 0.5");
+		Assert.Null(Find("LandscapeAd"));
+		File.Move(Path.Combine(adverts, "URL.txt"), Path.Combine(adverts, "URL.old"));
+		File.WriteAllText(Path.Combine(adverts, "LandscapeAd.png"), "png");
+		Load(0);
+		Do("wait 0.5");
+		Assert.Null(Find("LandscapeAd"));
+		File.Move(Path.Combine(adverts, "URL.old"), Path.Combine(adverts, "URL.txt"));
 		Load(0);
 		Do("wait 0.5", "click LandscapeAd");
+		Assert.NotNull(Find("LandscapeAd"));
 		Assert.DoesNotContain(Host.log, line => line.StartsWith("open"));
 	}
 

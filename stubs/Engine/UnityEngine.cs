@@ -378,6 +378,11 @@ namespace UnityEngine {
 			get { return download.Status == TaskStatus.RanToCompletion ? download.Result : new byte[0]; }
 		}
 
+		// null once the download came, else why it did not
+		public string error {
+			get { return download.IsFaulted ? download.Exception.GetBaseException().Message : download.IsCanceled ? "timed out" : null; }
+		}
+
 		public string text {
 			get { return System.Text.Encoding.UTF8.GetString(bytes); }
 		}

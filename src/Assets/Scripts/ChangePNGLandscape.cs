@@ -30,7 +30,7 @@ public class ChangePNGLandscape : MonoBehaviour {
 			yield return www;
 			link = www;
 			www.LoadImageIntoTexture (Downloaded);
-			LinkGlobal.GotLandScape = true;
+			LinkGlobal.GotLandScape = www.error == null;
 		}
 	}
 	

@@ -30,7 +30,7 @@ public class ChangePNGPortrait : MonoBehaviour {
 			yield return www;
 			link = www;
 			www.LoadImageIntoTexture (DownloadedP);
-			LinkGlobal.GotLandScape = true;
+			LinkGlobal.GotLandScape = www.error == null;
 		}
 	}
 	

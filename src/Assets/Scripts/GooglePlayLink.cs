@@ -24,7 +24,7 @@ public class GooglePlayLink : MonoBehaviour {
 		WWW  linker = new WWW(url);
 		
 		yield return linker;
-		LinkGlobal.GotURL = true;
+		LinkGlobal.GotURL = linker.error == null;
 		link = linker;
 		
 		Debug.Log (linker.text);
