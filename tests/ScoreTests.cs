@@ -101,6 +101,11 @@ public class ScoreTests {
 		Load(2);
 		Do("look");
 		Assert.Equal(("300", "Officer", "1200", "Sergeant"), (Text("FinalScore"), Text("FinalRank"), Text("BestScore"), Text("BestRank")));
+		Fresh(false);
+		Globals.totalscore = 1200;
+		Load(2);
+		Do("look");
+		Assert.Equal("1200", Text("BestScore"));
 		Do("click Restart");
 		Assert.Equal(0, Application.loadedLevel);
 	}

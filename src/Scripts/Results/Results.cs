@@ -88,7 +88,7 @@ public class Results : MonoBehaviour
             return;
         }
 
-        if (Globals.totalscore < Globals.bestscore)
+        if (Globals.totalscore <= Globals.bestscore)
         {
             besteverscoregui.text = Globals.bestscore.ToString();
             besteverscoregui.Commit();
