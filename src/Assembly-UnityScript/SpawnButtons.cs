@@ -1,9 +1,6 @@
-using Boo.Lang.Runtime;
-using RuntimeServices = Boo.Lang.Runtime.RuntimeServices;
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using Boo.Lang;
 using Object = UnityEngine.Object;
 
 [System.Serializable]

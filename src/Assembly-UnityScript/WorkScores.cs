@@ -1,10 +1,7 @@
 using System.Collections;
-using Boo.Lang.Runtime;
-using RuntimeServices = Boo.Lang.Runtime.RuntimeServices;
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using Boo.Lang;
 using System.Collections.Generic;
 using Object = UnityEngine.Object;
 
