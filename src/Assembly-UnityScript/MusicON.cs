@@ -9,7 +9,7 @@ public class MusicON : MonoBehaviour
 	public virtual void OnMouseDown()
 	{
 		MusicGlobal.musicon = 0;
-		GameObject gameObject = (GameObject)Instantiate(Resources.Load("Sprites/Buttons/MusicOff", typeof(GameObject)));
+		Instantiate(Resources.Load("Sprites/Buttons/MusicOff", typeof(GameObject)));
 		Destroy(this.gameObject);
 	}
 }

@@ -9,7 +9,7 @@ public class SoundsON : MonoBehaviour
 	public virtual void OnMouseDown()
 	{
 		MusicGlobal.soundfxon = 0;
-		GameObject gameObject = (GameObject)Instantiate(Resources.Load("Sprites/Buttons/SoundOff", typeof(GameObject)));
+		Instantiate(Resources.Load("Sprites/Buttons/SoundOff", typeof(GameObject)));
 		Destroy(this.gameObject);
 	}
 }

@@ -9,7 +9,7 @@ public class SoundsOff : MonoBehaviour
 	public virtual void OnMouseDown()
 	{
 		MusicGlobal.soundfxon = 1;
-		GameObject gameObject = (GameObject)Instantiate(Resources.Load("Sprites/Buttons/SoundOn", typeof(GameObject)));
+		Instantiate(Resources.Load("Sprites/Buttons/SoundOn", typeof(GameObject)));
 		Destroy(this.gameObject);
 	}
 }

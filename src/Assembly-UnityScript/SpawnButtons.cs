@@ -10,19 +10,19 @@ public class SpawnButtons : MonoBehaviour
 	{
 		if (MusicGlobal.musicon == 1)
 		{
-			GameObject gameObject = (GameObject)Instantiate(Resources.Load("Sprites/Buttons/MusicOn", typeof(GameObject)));
+			Instantiate(Resources.Load("Sprites/Buttons/MusicOn", typeof(GameObject)));
 		}
 		if (MusicGlobal.musicon == 0)
 		{
-			GameObject gameObject2 = (GameObject)Instantiate(Resources.Load("Sprites/Buttons/MusicOff", typeof(GameObject)));
+			Instantiate(Resources.Load("Sprites/Buttons/MusicOff", typeof(GameObject)));
 		}
 		if (MusicGlobal.soundfxon == 1)
 		{
-			GameObject gameObject3 = (GameObject)Instantiate(Resources.Load("Sprites/Buttons/SoundOn", typeof(GameObject)));
+			Instantiate(Resources.Load("Sprites/Buttons/SoundOn", typeof(GameObject)));
 		}
 		if (MusicGlobal.soundfxon == 0)
 		{
-			GameObject gameObject4 = (GameObject)Instantiate(Resources.Load("Sprites/Buttons/SoundOff", typeof(GameObject)));
+			Instantiate(Resources.Load("Sprites/Buttons/SoundOff", typeof(GameObject)));
 		}
 	}
 }

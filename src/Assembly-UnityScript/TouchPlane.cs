@@ -8,7 +8,7 @@ public class TouchPlane : MonoBehaviour
 {
 	public virtual void OnMouseDown()
 	{
-		GameObject gameObject = (GameObject)Instantiate(Resources.Load("Sprites/PlaneCrash", typeof(GameObject)), GameObject.Find("Plane").transform.position, Quaternion.identity);
+		Instantiate(Resources.Load("Sprites/PlaneCrash", typeof(GameObject)), GameObject.Find("Plane").transform.position, Quaternion.identity);
 		Destroy(this.gameObject);
 	}
 }

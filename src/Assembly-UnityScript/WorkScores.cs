@@ -98,14 +98,14 @@ public class WorkScores : MonoBehaviour
 		if (Globals.lives == 2)
 		{
 			Destroy(GameObject.Find("Badge3"));
-			GameObject gameObject = (GameObject)Instantiate(Resources.Load("Sprites/Scores/Badge3Shot", typeof(GameObject)));
+			Instantiate(Resources.Load("Sprites/Scores/Badge3Shot", typeof(GameObject)));
 		}
 		if (Globals.lives == 1)
 		{
 			Destroy(GameObject.Find("Badge3"));
 			Destroy(GameObject.Find("Badge2"));
-			GameObject gameObject2 = (GameObject)Instantiate(Resources.Load("Sprites/Scores/Badge3Shot", typeof(GameObject)));
-			GameObject gameObject3 = (GameObject)Instantiate(Resources.Load("Sprites/Scores/Badge2Shot", typeof(GameObject)));
+			Instantiate(Resources.Load("Sprites/Scores/Badge3Shot", typeof(GameObject)));
+			Instantiate(Resources.Load("Sprites/Scores/Badge2Shot", typeof(GameObject)));
 		}
 		if (Globals.lives == 0)
 		{
@@ -113,9 +113,9 @@ public class WorkScores : MonoBehaviour
 			Destroy(GameObject.Find("Badge3"));
 			Destroy(GameObject.Find("Badge2"));
 			Destroy(GameObject.Find("Badge1"));
-			GameObject gameObject4 = (GameObject)Instantiate(Resources.Load("Sprites/Scores/Badge3Shot", typeof(GameObject)));
-			GameObject gameObject5 = (GameObject)Instantiate(Resources.Load("Sprites/Scores/Badge2Shot", typeof(GameObject)));
-			GameObject gameObject6 = (GameObject)Instantiate(Resources.Load("Sprites/Scores/Badge1Shot", typeof(GameObject)));
+			Instantiate(Resources.Load("Sprites/Scores/Badge3Shot", typeof(GameObject)));
+			Instantiate(Resources.Load("Sprites/Scores/Badge2Shot", typeof(GameObject)));
+			Instantiate(Resources.Load("Sprites/Scores/Badge1Shot", typeof(GameObject)));
 			StartCoroutine_Auto(backtomenu());
 		}
 	}
@@ -232,7 +232,7 @@ public class WorkScores : MonoBehaviour
 			leveltextPgui.Commit();
 			if (once == 0)
 			{
-				GameObject gameObject = (GameObject)Instantiate(Resources.Load("Sprites/Results/LevelPassed", typeof(GameObject)));
+				Instantiate(Resources.Load("Sprites/Results/LevelPassed", typeof(GameObject)));
 				once = 1;
 			}
 			totalscoregui.text = Globals.totalscore.ToString();
@@ -252,7 +252,7 @@ public class WorkScores : MonoBehaviour
 		leveltextFgui.Commit();
 		if (once == 0)
 		{
-			GameObject gameObject2 = (GameObject)Instantiate(Resources.Load("Sprites/Results/LevelFailed", typeof(GameObject)));
+			Instantiate(Resources.Load("Sprites/Results/LevelFailed", typeof(GameObject)));
 			once = 1;
 		}
 		totalscoregui.text = Globals.totalscore.ToString();
@@ -278,7 +278,7 @@ public class WorkScores : MonoBehaviour
 			Globals.videolength = 5;
 			if (fastonce == 0)
 			{
-				GameObject speedup1 = (GameObject)Instantiate(Resources.Load("Sprites/Faster/Faster1", typeof(GameObject)));
+				Instantiate(Resources.Load("Sprites/Faster/Faster1", typeof(GameObject)));
 				fastonce = 1;
 			}
 		}
@@ -289,7 +289,7 @@ public class WorkScores : MonoBehaviour
 			Globals.videolength = (int)speedthreeguivideo;
 			if (fastonce == 0)
 			{
-				GameObject speedup2 = (GameObject)Instantiate(Resources.Load("Sprites/Faster/Faster2", typeof(GameObject)));
+				Instantiate(Resources.Load("Sprites/Faster/Faster2", typeof(GameObject)));
 				fastonce = 1;
 			}
 		}
@@ -300,7 +300,7 @@ public class WorkScores : MonoBehaviour
 			Globals.videolength = (int)speedthreeguivideo;
 			if (fastonce == 0)
 			{
-				GameObject speedup3 = (GameObject)Instantiate(Resources.Load("Sprites/Faster/Faster3", typeof(GameObject)));
+				Instantiate(Resources.Load("Sprites/Faster/Faster3", typeof(GameObject)));
 				fastonce = 1;
 			}
 		}
@@ -311,7 +311,7 @@ public class WorkScores : MonoBehaviour
 			Globals.videolength = (int)speedthreeguivideo;
 			if (fastonce == 0)
 			{
-				GameObject speedup4 = (GameObject)Instantiate(Resources.Load("Sprites/Faster/Faster4", typeof(GameObject)));
+				Instantiate(Resources.Load("Sprites/Faster/Faster4", typeof(GameObject)));
 				fastonce = 1;
 			}
 		}
@@ -322,7 +322,7 @@ public class WorkScores : MonoBehaviour
 			Globals.videolength = (int)speedsevenguivideo;
 			if (fastonce == 0)
 			{
-				GameObject speedup5 = (GameObject)Instantiate(Resources.Load("Sprites/Faster/Faster5", typeof(GameObject)));
+				Instantiate(Resources.Load("Sprites/Faster/Faster5", typeof(GameObject)));
 				fastonce = 1;
 			}
 		}
@@ -333,7 +333,7 @@ public class WorkScores : MonoBehaviour
 			Globals.videolength = (int)speedsevenguivideo;
 			if (fastonce == 0)
 			{
-				GameObject speedup6 = (GameObject)Instantiate(Resources.Load("Sprites/Faster/Faster6", typeof(GameObject)));
+				Instantiate(Resources.Load("Sprites/Faster/Faster6", typeof(GameObject)));
 				fastonce = 1;
 			}
 		}
@@ -344,7 +344,7 @@ public class WorkScores : MonoBehaviour
 			Globals.videolength = (int)speedcjockguivideo;
 			if (fastonce == 0)
 			{
-				GameObject speedup7 = (GameObject)Instantiate(Resources.Load("Sprites/Faster/Faster7", typeof(GameObject)));
+				Instantiate(Resources.Load("Sprites/Faster/Faster7", typeof(GameObject)));
 				fastonce = 1;
 			}
 		}

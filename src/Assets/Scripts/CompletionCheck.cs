@@ -21,45 +21,45 @@ public class CompletionCheck : MonoBehaviour {
 			}
 
 			if (Application.loadedLevel == 5) {
-				GameObject part1 = (GameObject)Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)));
-				GameObject part2 = (GameObject)Instantiate (Resources.Load("Sprites/Level2/FailureVideo", typeof(GameObject)));
+				Instantiate(Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)));
+				Instantiate(Resources.Load("Sprites/Level2/FailureVideo", typeof(GameObject)));
 			}
 			
 			if (Application.loadedLevel == 6) {
-				GameObject part1 = (GameObject)Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)));
-				GameObject part2 = (GameObject)Instantiate (Resources.Load("Sprites/Level3/FailureVideo", typeof(GameObject)));
-				GameObject part3 = (GameObject)Instantiate (Resources.Load("Sprites/Level3/RicochetNoise", typeof(GameObject)));
+				Instantiate(Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)));
+				Instantiate(Resources.Load("Sprites/Level3/FailureVideo", typeof(GameObject)));
+				Instantiate(Resources.Load("Sprites/Level3/RicochetNoise", typeof(GameObject)));
 			}
 			
 			if (Application.loadedLevel == 7) {
-				GameObject part1 = (GameObject)Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)));
-				GameObject part2 = (GameObject)Instantiate (Resources.Load("Sprites/Level4/FailureVideo", typeof(GameObject)));
+				Instantiate(Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)));
+				Instantiate(Resources.Load("Sprites/Level4/FailureVideo", typeof(GameObject)));
 			}
 			
 			if (Application.loadedLevel == 8) {
-				GameObject part1 = (GameObject)Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)));
-				GameObject part2 = (GameObject)Instantiate (Resources.Load("Sprites/Level5/FailureVideo", typeof(GameObject)));
+				Instantiate(Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)));
+				Instantiate(Resources.Load("Sprites/Level5/FailureVideo", typeof(GameObject)));
 			}
 			
 			if (Application.loadedLevel == 9) {
-				GameObject part1 = (GameObject)Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)));
-				GameObject part2 = (GameObject)Instantiate (Resources.Load("Sprites/Level6/FailureVideo", typeof(GameObject)));
+				Instantiate(Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)));
+				Instantiate(Resources.Load("Sprites/Level6/FailureVideo", typeof(GameObject)));
 			}
 			
 			if (Application.loadedLevel == 10) {
-				GameObject part1 = (GameObject)Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)));
-				GameObject part2 = (GameObject)Instantiate (Resources.Load("Sprites/Level7/FailureVideo", typeof(GameObject)));
+				Instantiate(Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)));
+				Instantiate(Resources.Load("Sprites/Level7/FailureVideo", typeof(GameObject)));
 			}
 			
 			if (Application.loadedLevel == 11) {
-				GameObject part1 = (GameObject)Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)));
-				GameObject part2 = (GameObject)Instantiate (Resources.Load("Sprites/Level8/FailureVideo", typeof(GameObject)));
-				GameObject part3 = (GameObject)Instantiate (Resources.Load("Sprites/Level8/haha", typeof(GameObject)));
+				Instantiate(Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)));
+				Instantiate(Resources.Load("Sprites/Level8/FailureVideo", typeof(GameObject)));
+				Instantiate(Resources.Load("Sprites/Level8/haha", typeof(GameObject)));
 			}
 			
 			if (Application.loadedLevel == 12) {
-				GameObject part1 = (GameObject)Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)));
-				GameObject part2 = (GameObject)Instantiate (Resources.Load("Sprites/Level9/FailureVideo", typeof(GameObject)));
+				Instantiate(Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)));
+				Instantiate(Resources.Load("Sprites/Level9/FailureVideo", typeof(GameObject)));
 			}
 			
 			Destroy(GameObject.Find("LevelObjects"));
@@ -86,44 +86,44 @@ public class CompletionCheck : MonoBehaviour {
 			}
 
 			if (Application.loadedLevel == 5) {
-				GameObject part1 = (GameObject)Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)));
-				GameObject part2 = (GameObject)Instantiate (Resources.Load("Sprites/Level2/PassedVideo", typeof(GameObject)));
+				Instantiate(Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)));
+				Instantiate(Resources.Load("Sprites/Level2/PassedVideo", typeof(GameObject)));
 			}
 			
 			if (Application.loadedLevel == 6) {
-				GameObject part1 = (GameObject)Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)));
-				GameObject part2 = (GameObject)Instantiate (Resources.Load("Sprites/Level3/PassedVideo", typeof(GameObject)));
+				Instantiate(Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)));
+				Instantiate(Resources.Load("Sprites/Level3/PassedVideo", typeof(GameObject)));
 			}
 			
 			if (Application.loadedLevel == 7) {
-				GameObject part1 = (GameObject)Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)));
-				GameObject part2 = (GameObject)Instantiate (Resources.Load("Sprites/Level4/PassedVideo", typeof(GameObject)));
+				Instantiate(Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)));
+				Instantiate(Resources.Load("Sprites/Level4/PassedVideo", typeof(GameObject)));
 			}
 			
 			if (Application.loadedLevel == 8) {
-				GameObject part1 = (GameObject)Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)));
-				GameObject part2 = (GameObject)Instantiate (Resources.Load("Sprites/Level5/PassedVideo", typeof(GameObject)));
+				Instantiate(Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)));
+				Instantiate(Resources.Load("Sprites/Level5/PassedVideo", typeof(GameObject)));
 			}
 			
 			if (Application.loadedLevel == 9) {
-				GameObject part1 = (GameObject)Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)));
-				GameObject part2 = (GameObject)Instantiate (Resources.Load("Sprites/Level6/PassedVideo", typeof(GameObject)));
+				Instantiate(Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)));
+				Instantiate(Resources.Load("Sprites/Level6/PassedVideo", typeof(GameObject)));
 			}
 			
 			if (Application.loadedLevel == 10) {
-				GameObject part1 = (GameObject)Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)));
-				GameObject part2 = (GameObject)Instantiate (Resources.Load("Sprites/Level7/PassedVideo", typeof(GameObject)));
+				Instantiate(Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)));
+				Instantiate(Resources.Load("Sprites/Level7/PassedVideo", typeof(GameObject)));
 			}
 			
 			if (Application.loadedLevel == 11) {
-				GameObject part1 = (GameObject)Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)));
-				GameObject part2 = (GameObject)Instantiate (Resources.Load("Sprites/Level8/PassedVideo", typeof(GameObject)));
-				GameObject part3 = (GameObject)Instantiate (Resources.Load("Sprites/Level8/elec", typeof(GameObject)));
+				Instantiate(Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)));
+				Instantiate(Resources.Load("Sprites/Level8/PassedVideo", typeof(GameObject)));
+				Instantiate(Resources.Load("Sprites/Level8/elec", typeof(GameObject)));
 			}
 			
 			if (Application.loadedLevel == 12) {
-				GameObject part1 = (GameObject)Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)));
-				GameObject part2 = (GameObject)Instantiate (Resources.Load("Sprites/Level9/PassedVideo", typeof(GameObject)));
+				Instantiate(Resources.Load("Sprites/MoiveScreen/VideoScreen", typeof(GameObject)));
+				Instantiate(Resources.Load("Sprites/Level9/PassedVideo", typeof(GameObject)));
 			}
 			
 			Destroy(GameObject.Find("LevelObjects"));

@@ -14,6 +14,6 @@ public class PlayAds : MonoBehaviour {
 	}
 	
 	public virtual void  YourFunctionName () {
-		GameObject thisadinst = (GameObject)Instantiate (Resources.Load("Sprites/fullad", typeof(GameObject)));
+		Instantiate(Resources.Load("Sprites/fullad", typeof(GameObject)));
     }
 }

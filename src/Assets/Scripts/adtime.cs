@@ -13,6 +13,6 @@ public class adtime : MonoBehaviour {
 	}
 	
 	public virtual void  YourFunctionName () {
-		GameObject thisadinst = (GameObject)Instantiate (Resources.Load("Sprites/fullad", typeof(GameObject)));
+		Instantiate(Resources.Load("Sprites/fullad", typeof(GameObject)));
     }
 }

@@ -14,7 +14,7 @@ public class spawnholes : MonoBehaviour
                 {
                     Vector3 pos = new Vector3(Input.mousePosition.x, Input.mousePosition.y, 10f);
                     Vector3 CursorPos = ((Vector3) (GetComponent(typeof(Camera))as Camera).ScreenToWorldPoint(pos));
-                    GameObject bullethole = (GameObject) Instantiate((GameObject) Resources.Load("Sprites/Level3/Bullethole", typeof(GameObject)), CursorPos, Quaternion.identity);
+                    Instantiate(Resources.Load("Sprites/Level3/Bullethole", typeof(GameObject)), CursorPos, Quaternion.identity);
                 }
             }
         }
