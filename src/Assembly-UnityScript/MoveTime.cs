@@ -8,7 +8,7 @@ public class MoveTime : MonoBehaviour
 {
 	public virtual void Update()
 	{
-		transform.Translate(Vector3.left * Time.deltaTime * (float)Globals.speed * 1.6f);
+		transform.Translate(Vector3.left * Time.deltaTime * Globals.speed * 1.6f);
 	}
 
 	public virtual void OnTriggerEnter(Collider thing)

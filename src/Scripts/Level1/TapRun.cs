@@ -15,7 +15,7 @@ public class TapRun : MonoBehaviour
 
     public virtual void OnMouseUp()
     {
-        (police.transform as Transform).Translate(((Vector3) Vector3.right) * Time.deltaTime * ((float) Globals.speed) / 0.19f);
+        police.transform.Translate(Vector3.right * Time.deltaTime * Globals.speed / 0.19f);
     }
 
     public virtual void Main()

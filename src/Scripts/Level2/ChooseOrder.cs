@@ -11,17 +11,17 @@ public class ChooseOrder : MonoBehaviour
         
         if (order == 1)
         {
-            UnityEngine.Object.Instantiate((GameObject) UnityEngine.Resources.Load("Sprites/Level2/LevelObjects", typeof(GameObject)));
+            UnityEngine.Object.Instantiate(UnityEngine.Resources.Load("Sprites/Level2/LevelObjects", typeof(GameObject)));
         }
 
         if (order == 2)
         {
-            UnityEngine.Object.Instantiate((GameObject) UnityEngine.Resources.Load("Sprites/Level2/LevelObjects2", typeof(GameObject)));
+            UnityEngine.Object.Instantiate(UnityEngine.Resources.Load("Sprites/Level2/LevelObjects2", typeof(GameObject)));
         }
 
         if (order == 3)
         {
-            UnityEngine.Object.Instantiate((GameObject) UnityEngine.Resources.Load("Sprites/Level2/LevelObjects3", typeof(GameObject)));
+            UnityEngine.Object.Instantiate(UnityEngine.Resources.Load("Sprites/Level2/LevelObjects3", typeof(GameObject)));
         }
     }
 

@@ -6,17 +6,17 @@ public class HitTop : MonoBehaviour
 {
     public virtual void OnTriggerEnter(Collider thing)
     {
-        if ((thing.tag as string) == "Top")
+        if (thing.tag == "Top")
         {
-            UnityEngine.Object.Instantiate((GameObject) UnityEngine.Resources.Load("Sprites/Level3/LevelObjects2", typeof(GameObject)));
-            UnityEngine.Object.Destroy(GameObject.Find("Toptarget") as GameObject);
+            UnityEngine.Object.Instantiate(UnityEngine.Resources.Load("Sprites/Level3/LevelObjects2", typeof(GameObject)));
+            UnityEngine.Object.Destroy(GameObject.Find("Toptarget"));
             Globals.targethit++;
         }
 
-        if ((thing.tag as string) == "Bottom")
+        if (thing.tag == "Bottom")
         {
-            UnityEngine.Object.Instantiate((GameObject) UnityEngine.Resources.Load("Sprites/Level3/LevelObjects3", typeof(GameObject)));
-            UnityEngine.Object.Destroy(GameObject.Find("Bottomtarget") as GameObject);
+            UnityEngine.Object.Instantiate(UnityEngine.Resources.Load("Sprites/Level3/LevelObjects3", typeof(GameObject)));
+            UnityEngine.Object.Destroy(GameObject.Find("Bottomtarget"));
             Globals.targethit++;
         }
     }

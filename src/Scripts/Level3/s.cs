@@ -12,7 +12,7 @@ public class s : MonoBehaviour
 
     public virtual System.Collections.IEnumerator killhole()
     {
-        yield return new WaitForSeconds(((float) 1));
+        yield return new WaitForSeconds(1);
         UnityEngine.Object.Destroy(gameObject);
     }
 

@@ -13,7 +13,7 @@ public class spawnholes : MonoBehaviour
                 if (Input.GetMouseButtonDown(0))
                 {
                     Vector3 pos = new Vector3(Input.mousePosition.x, Input.mousePosition.y, 10f);
-                    Vector3 CursorPos = ((Vector3) (GetComponent(typeof(Camera))as Camera).ScreenToWorldPoint(pos));
+                    Vector3 CursorPos = (GetComponent(typeof(Camera)) as Camera).ScreenToWorldPoint(pos);
                     Instantiate(Resources.Load("Sprites/Level3/Bullethole", typeof(GameObject)), CursorPos, Quaternion.identity);
                 }
             }

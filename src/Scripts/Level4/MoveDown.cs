@@ -6,7 +6,7 @@ public class MoveDown : MonoBehaviour
 {
     public virtual void Update()
     {
-        (transform as Transform).Translate(((Vector3) Vector3.down) * Time.deltaTime * ((float) Globals.speed) / 0.5f);
+        transform.Translate(Vector3.down * Time.deltaTime * Globals.speed / 0.5f);
     }
 
     public virtual void Main()

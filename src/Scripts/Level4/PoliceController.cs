@@ -8,28 +8,28 @@ public class PoliceController : MonoBehaviour
     {
         if (Globals.movecarleft == 1)
         {
-            (transform as Transform).Translate(((Vector3) Vector3.left) * Time.deltaTime * ((float) Globals.speed) / 0.5f);
+            transform.Translate(Vector3.left * Time.deltaTime * Globals.speed / 0.5f);
         }
 
         if (Globals.movecarright == 1)
         {
-            (transform as Transform).Translate(((Vector3) Vector3.right) * Time.deltaTime * ((float) Globals.speed) / 0.5f);
+            transform.Translate(Vector3.right * Time.deltaTime * Globals.speed / 0.5f);
         }
 
         if (Globals.movecarup == 1)
         {
-            (transform as Transform).Translate(((Vector3) Vector3.up) * Time.deltaTime * ((float) Globals.speed) / 1.5f);
+            transform.Translate(Vector3.up * Time.deltaTime * Globals.speed / 1.5f);
         }
     }
 
     public virtual void OnTriggerEnter(Collider thing)
     {
-        if ((thing.tag as string) == "Bottom")
+        if (thing.tag == "Bottom")
         {
             Globals.movecarup = 1;
         }
 
-        if ((thing.tag as string) == "Man")
+        if (thing.tag == "Man")
         {
             Globals.levelpassed = 1;
         }
@@ -37,7 +37,7 @@ public class PoliceController : MonoBehaviour
 
     public virtual void OnTriggerExit(Collider thing)
     {
-        if ((thing.tag as string) == "Bottom")
+        if (thing.tag == "Bottom")
         {
             Globals.movecarup = 0;
         }

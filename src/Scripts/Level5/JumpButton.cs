@@ -21,8 +21,8 @@ public class JumpButton : MonoBehaviour
 
     public virtual void Start()
     {
-        AnimOff = ((float) ones.GetClipIdByName("0"));
-        AnimON = ((float) ones.GetClipIdByName("1"));
+        AnimOff = ones.GetClipIdByName("0");
+        AnimON = ones.GetClipIdByName("1");
     }
 
     public virtual void Main()

@@ -8,21 +8,20 @@ public class PoliceJumpController : MonoBehaviour
     public PoliceJumpController()
     {
         jump = 100;
-        return;
     }
 
     public virtual void Update()
     {
         if (Globals.Jumping == 1)
         {
-          GetComponent<Rigidbody>().velocity =  new Vector3((float) 0, jump, (float) 0); //setting linear velocity straight up equal to jump (100)
+          GetComponent<Rigidbody>().velocity =  new Vector3(0, jump, 0); //setting linear velocity straight up equal to jump (100)
           GetComponent<Rigidbody>().AddForce(Vector3.up * jump);
         }
     }
 
     public virtual void OnTriggerEnter(Collider thing)
     {
-        if ((thing.tag as string) == "Man")
+        if (thing.tag == "Man")
         {
             Globals.levelpassed = 1;
         }

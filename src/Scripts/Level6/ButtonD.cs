@@ -8,7 +8,7 @@ public class ButtonD : MonoBehaviour
     {
         if (Globals.keycode == 0)
         {
-            UnityEngine.Object.Instantiate((GameObject) UnityEngine.Resources.Load("Sprites/Level6/D", typeof(GameObject)));
+            UnityEngine.Object.Instantiate(UnityEngine.Resources.Load("Sprites/Level6/D", typeof(GameObject)));
             Globals.keycode = 1;
         }
     }

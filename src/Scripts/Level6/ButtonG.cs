@@ -8,7 +8,7 @@ public class ButtonG : MonoBehaviour
     {
         if (Globals.keycode == 2)
         {
-            UnityEngine.Object.Instantiate((GameObject) UnityEngine.Resources.Load("Sprites/Level6/G", typeof(GameObject)));
+            UnityEngine.Object.Instantiate(UnityEngine.Resources.Load("Sprites/Level6/G", typeof(GameObject)));
             Globals.keycode = 3;
         }
     }

@@ -8,7 +8,7 @@ public class ButtonO : MonoBehaviour
     {
         if (Globals.keycode == 1)
         {
-            UnityEngine.Object.Instantiate((GameObject) UnityEngine.Resources.Load("Sprites/Level6/O", typeof(GameObject)));
+            UnityEngine.Object.Instantiate(UnityEngine.Resources.Load("Sprites/Level6/O", typeof(GameObject)));
             Globals.keycode = 2;
         }
     }

@@ -9,7 +9,7 @@ public class Buttons : MonoBehaviour
     {
         if (Globals.keycode == 3)
         {
-            UnityEngine.Object.Instantiate((GameObject) UnityEngine.Resources.Load("Sprites/Level6/S", typeof(GameObject)));
+            UnityEngine.Object.Instantiate(UnityEngine.Resources.Load("Sprites/Level6/S", typeof(GameObject)));
             Globals.keycode = 4;
         }
     }

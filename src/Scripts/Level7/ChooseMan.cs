@@ -11,12 +11,12 @@ public class ChooseMan : MonoBehaviour
         
         if (order == 1)
         {
-            UnityEngine.Object.Instantiate((GameObject) UnityEngine.Resources.Load("Sprites/Level7/LevelObjects2", typeof(GameObject)));
+            UnityEngine.Object.Instantiate(UnityEngine.Resources.Load("Sprites/Level7/LevelObjects2", typeof(GameObject)));
         }
 
         if (order == 2)
         {
-            UnityEngine.Object.Instantiate((GameObject) UnityEngine.Resources.Load("Sprites/Level7/LevelObjects3", typeof(GameObject)));
+            UnityEngine.Object.Instantiate(UnityEngine.Resources.Load("Sprites/Level7/LevelObjects3", typeof(GameObject)));
         }
     }
 

@@ -11,7 +11,6 @@ public class TiltLight : MonoBehaviour
     {
         speedX = 100;
         speedY = 10;
-        return;
     }
 
     public virtual void Update()
@@ -19,12 +18,12 @@ public class TiltLight : MonoBehaviour
         float movement = Input.acceleration.x;
         movement *= speedX;
         movement *= Time.deltaTime;
-        transform.position = new Vector3((float) (transform.position.x - movement), (float) transform.position.y, (float) transform.position.z);
+        transform.position = new Vector3(transform.position.x - movement, transform.position.y, transform.position.z);
     }
 
     public virtual void OnTriggerEnter(Collider thing)
     {
-        if ((thing.tag as string) == "Man")
+        if (thing.tag == "Man")
         {
             Globals.levelpassed = 1;
         }

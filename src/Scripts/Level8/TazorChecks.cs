@@ -6,12 +6,12 @@ public class TazorChecks : MonoBehaviour
 {
     public virtual void OnTriggerEnter(Collider thing)
     {
-        if ((thing.tag as string) == "Man")
+        if (thing.tag == "Man")
         {
             Globals.levelpassed = 1;
         }
 
-        if ((thing.tag as string) == "Bottom")
+        if (thing.tag == "Bottom")
         {
             Globals.levelpassed = 2;
         }

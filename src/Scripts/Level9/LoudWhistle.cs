@@ -6,7 +6,7 @@ public class LoudWhistle : MonoBehaviour
 {
     public virtual void OnTriggerEnter(Collider thing)
     {
-        if ((thing.tag as string) == "Man")
+        if (thing.tag == "Man")
         {
             Globals.levelpassed = 1;
         }

@@ -11,7 +11,7 @@ public class TapWhistle : MonoBehaviour
 
     public virtual void OnMouseUp()
     {
-        (police.transform as Transform).Translate(((Vector3) Vector3.up) * Time.deltaTime * ((float) Globals.speed) / 0.12f);
+        police.transform.Translate(Vector3.up * Time.deltaTime * Globals.speed / 0.12f);
     }
 
     public virtual void Main()

@@ -12,7 +12,7 @@ public class Proceed : MonoBehaviour
 
     public virtual System.Collections.IEnumerator kill()
     {
-        yield return new WaitForSeconds((float) Globals.videolength);
+        yield return new WaitForSeconds(Globals.videolength);
         Application.LoadLevel(1);
     }
 

@@ -16,7 +16,7 @@ public class PlayMusic : MonoBehaviour
     {
         if ((MusicGlobal.musicon == 1) && (MusicGlobal.MemoryMusicPlaying == 0) && (checktune == 0))
         {
-            DontDestroyOnLoad((transform as Transform).gameObject);
+            DontDestroyOnLoad(transform.gameObject);
             MusicGlobal.MemoryMusicPlaying = 1;
             checktune = 1;
         }
