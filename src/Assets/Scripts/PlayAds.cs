@@ -10,10 +10,10 @@ public class PlayAds : MonoBehaviour {
 
 	public virtual void Start () {
 		DontDestroyOnLoad(transform.gameObject);
-		InvokeRepeating("YourFunctionName", 24, 50);
+		InvokeRepeating("ShowFullAd", 24, 50);
 	}
 	
-	public virtual void  YourFunctionName () {
+	public virtual void  ShowFullAd () {
 		Instantiate(Resources.Load("Sprites/fullad", typeof(GameObject)));
     }
 }

@@ -9,10 +9,10 @@ public class adtime : MonoBehaviour {
     }
 
 	public virtual void Start () {
-		InvokeRepeating("YourFunctionName", 30, 180);
+		InvokeRepeating("ShowFullAd", 30, 180);
 	}
 	
-	public virtual void  YourFunctionName () {
+	public virtual void  ShowFullAd () {
 		Instantiate(Resources.Load("Sprites/fullad", typeof(GameObject)));
     }
 }
