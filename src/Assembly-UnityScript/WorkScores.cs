@@ -269,8 +269,8 @@ public class WorkScores : MonoBehaviour
 		float speedsixguivideo = 2.3f;
 		float speedsevenguivideo = 4.6f;
 		float speedeightguivideo = 2.6f;
-		float speedbjockguivideo = 2.9f;
-		float speedcjockguivideo = 4.5f;
+		float speednineguivideo = 2.9f;
+		float speedtenguivideo = 4.5f;
 		if (Globals.progresscounter == 3 && notfaster == 0)
 		{
 			Globals.speed = 150;
@@ -340,8 +340,8 @@ public class WorkScores : MonoBehaviour
 		if (Globals.progresscounter == 22 && notfaster == 0)
 		{
 			Globals.speed = 400;
-			Globals.videospeed = (int)speedbjockguivideo;
-			Globals.videolength = (int)speedcjockguivideo;
+			Globals.videospeed = (int)speednineguivideo;
+			Globals.videolength = (int)speedtenguivideo;
 			if (fastonce == 0)
 			{
 				Instantiate(Resources.Load("Sprites/Faster/Faster7", typeof(GameObject)));
