@@ -22,10 +22,9 @@ public class ChangePNGLandscape : MonoBehaviour {
 	}
     
 	public virtual IEnumerator  GetReady () {
-		bool yes = true;
 		yield return new WaitForSeconds (0.3f);
 		
-		if (LoadAdverts.Landscape == yes) {
+		if (LoadAdverts.Landscape) {
 			WWW www = new WWW (url);
 			yield return www;
 			link = www;
@@ -35,8 +34,7 @@ public class ChangePNGLandscape : MonoBehaviour {
 	}
 	
 	public virtual void Update () {
-		bool yes = true;	
-		if (LinkGlobal.GotLandScape == yes && LoadAdverts.Landscape == yes) {
+		if (LinkGlobal.GotLandScape && LoadAdverts.Landscape) {
 			LandScapeButton.texture = Downloaded;
 		}
 	}

@@ -22,10 +22,9 @@ public class ChangePNGPortrait : MonoBehaviour {
 	}
     
 	public virtual IEnumerator  GetReady () {
-		bool yes = true;
 		yield return new WaitForSeconds (0.3f);
 		
-		if (LoadAdverts.Portrait == yes) {
+		if (LoadAdverts.Portrait) {
 			WWW www = new WWW (url);
 			yield return www;
 			link = www;
@@ -35,8 +34,7 @@ public class ChangePNGPortrait : MonoBehaviour {
 	}
 	
 	public virtual void Update () {
-		bool yes = true;	
-		if (LinkGlobal.GotLandScape == yes && LoadAdverts.Portrait == yes) {
+		if (LinkGlobal.GotLandScape && LoadAdverts.Portrait) {
 			LandScapeButton.texture = DownloadedP;
 		}
 	}

@@ -31,8 +31,7 @@ public class GooglePlayLink : MonoBehaviour {
 	}
 	
 	public virtual void OnMouseDown () {
-		bool yes = true;	
-		if (LinkGlobal.GotURL == yes && LinkGlobal.GotLandScape == yes) {
+		if (LinkGlobal.GotURL && LinkGlobal.GotLandScape) {
 			string target = link.text == null ? string.Empty : link.text.Trim();
 			if (IsStoreOrWebLink(target)) {
 				Application.OpenURL(target);

@@ -26,9 +26,7 @@ public class LoadAdverts : MonoBehaviour {
 	private int open;
 	
 	public virtual void Start () {
-		bool yes = true;
-		
-		if (IsLandscape == yes) {
+		if (IsLandscape) {
 			Landscape = true;
 		}
 		
@@ -36,7 +34,7 @@ public class LoadAdverts : MonoBehaviour {
 			Landscape = false;
 		}
 		
-		if (IsPortrait == yes) {
+		if (IsPortrait) {
 			Portrait = true;
 		}
 		
@@ -65,14 +63,13 @@ public class LoadAdverts : MonoBehaviour {
 	}
 	
 	public virtual void Update () {
-		bool yes = true;
-		if (open == 1 && IsLandscape == yes && IsPortrait == false && LinkGlobal.GotLandScape == yes && LinkGlobal.GotURL == yes && LinkGlobal.AdClosed == false) {
+		if (open == 1 && IsLandscape && IsPortrait == false && LinkGlobal.GotLandScape && LinkGlobal.GotURL && LinkGlobal.AdClosed == false) {
 			LandscapeAd.SetActive(true);
 			LandscapeAd.GetComponent<RawImage>().enabled = true;
 			LandscapeClose.GetComponent<Image>().enabled = true;
 		} 
 		
-		if (open == 1 && IsLandscape == false && IsPortrait == yes && LinkGlobal.GotLandScape == yes && LinkGlobal.GotURL == yes && LinkGlobal.AdClosed == false) {
+		if (open == 1 && IsLandscape == false && IsPortrait && LinkGlobal.GotLandScape && LinkGlobal.GotURL && LinkGlobal.AdClosed == false) {
 			PortraitAd.SetActive(true);
 			PortraitClose.GetComponent<Image>().enabled = true;
 			PortraitAd.GetComponent<RawImage>().enabled = true;
