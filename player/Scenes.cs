@@ -18,7 +18,7 @@ public static class Scenes {
 		Prefab("Sprites/Buttons/SoundOn", typeof(SoundsON), typeof(Collider));
 		Prefab("Sprites/Buttons/SoundOff", typeof(SoundsOff), typeof(Collider));
 		Prefab("Sprites/MoiveScreen/VideoScreen", typeof(Proceed));
-		Prefab("Sprites/Level3/Bullethole", typeof(s), typeof(HitTop), typeof(Collider));
+		Prefab("Sprites/Level3/Bullethole", typeof(KillHole), typeof(HitTop), typeof(Collider));
 		Prefab("Sprites/Level3/RicochetNoise", typeof(PlayRicochet), typeof(AudioSource));
 		Prefab("Sprites/Level8/elec", typeof(Playelec), typeof(AudioSource));
 		Prefab("Sprites/Level8/haha", typeof(PlaySound), typeof(AudioSource));
@@ -32,7 +32,7 @@ public static class Scenes {
 
 	private static void Build(int scene) {
 		if (scene == 0) {
-			Obj("Main Camera", typeof(Camera), typeof(l), typeof(ExitApplication));
+			Obj("Main Camera", typeof(Camera), typeof(TouchToMouseDown), typeof(ExitApplication));
 			Obj("FadeCam", typeof(FadeCam)).GetComponent<FadeCam>().fadeTexture = new Texture2D(1, 1);
 			Obj("Fader", typeof(Fader));
 			Obj("Menu", typeof(MainStart), typeof(spawnstarts), typeof(CheckShop), typeof(Admanager), typeof(adtime));

@@ -3,7 +3,7 @@ using System.Collections;
 using UnityEngine;
 
 [Serializable]
-public class s : MonoBehaviour
+public class KillHole : MonoBehaviour
 {
     public virtual void Update()
     {

@@ -1,9 +1,9 @@
 using UnityEngine;
 
 [System.Serializable]
-public class l : MonoBehaviour {
+public class TouchToMouseDown : MonoBehaviour {
 	
-	public l () {
+	public TouchToMouseDown () {
 		
 	}
 	
